@@ -1,0 +1,40 @@
+using UnityEngine;
+
+public class ChangePresetForSynth : MonoBehaviour
+{
+
+    public int code;
+	public GameObject Piano1, Piano2, Soundbase;
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+
+  
+
+    void OnPress(bool pressed)
+    {
+        if (pressed)
+        {
+            if (code == 2)
+            {
+                if (SoundBase.PresetNumber < 6)
+                    SoundBase.PresetNumber += 1;
+                else SoundBase.PresetNumber = 1;
+            }
+            if (code == 1) 
+            {
+                if (SoundBase.PresetNumber > 1)
+                    SoundBase.PresetNumber -= 1;
+                else
+                    SoundBase.PresetNumber = 6;
+            }
+            GameObject.Find("PresetLabel").GetComponent<UILabel>().text = "" + SoundBase.PresetNumber;
+        }
+    }
+}

@@ -1,0 +1,6 @@
+using MiniJSON;
+
+namespace FenriVo
+{
+	public delegate void EmptyEventHandler ();
+}
