@@ -111,7 +111,7 @@ public static class Host
 		foreach (Component c in go.GetComponents<Component>())
 		{
 			text.Append("\n  " + c.GetType().Name + ":");
-			foreach (MemberInfo member in c.GetType().GetMembers(BindingFlags.Public | BindingFlags.Instance))
+			foreach (MemberInfo member in c.GetType().GetMembers(BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static))
 			{
 				if (member.DeclaringType == typeof(Component) || member.DeclaringType == typeof(UnityEngine.Object) || member.IsDefined(typeof(HideInInspector)))
 					continue;
