@@ -164,6 +164,8 @@ public class ButtonEngine : MonoBehaviour
         }
 
         masterVol = GameObject.Find("MasterVolume").GetComponent<UISlider>().value;
+        setPan(transform.FindChild("Pan").GetComponent<UIFader>().value);
+        setPitch(transform.FindChild("Pitch").GetComponent<UIFader>().value);
         if (!blockSetVolume)
             setVolume();
         if (clickSoloOrMuteButton)

@@ -35,6 +35,8 @@ public class ChangePresetForSynth : MonoBehaviour
                     SoundBase.PresetNumber = 6;
             }
             GameObject.Find("PresetLabel").GetComponent<UILabel>().text = "" + SoundBase.PresetNumber;
+            PianoPresetBank.presetNumber = SoundBase.PresetNumber;
+            PianoPresetBank.startPresetMethod = true;
         }
     }
 }
