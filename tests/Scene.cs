@@ -1,4 +1,4 @@
-// Test helpers: a fresh scene as the example loads it, and the example's commands.
+// Test helpers: Scene1 freshly loaded as the example loads it, the example's commands, and lookups by path.
 using UnityEngine;
 using Xunit;
 
@@ -6,20 +6,31 @@ using Xunit;
 
 static class Scene
 {
-	public const string B = "Line Anchor{0}/VerticalSliderB/VerticalSliderB_button";
-
-	// loads Scene1 and runs its first frame
-	public static void Load ()
+	// loads a scene and runs its first frame
+	public static void Load (string name = "Scene1")
 	{
 		Scenes.Register();
-		Player.Load("Scene1");
+		Player.Load(name);
 		Player.Frame(Host.FrameTime);
 	}
 
-	public static void Run (params string[] commands)
+	public static string Run (params string[] commands)
 	{
+		string output = null;
 		foreach (string command in commands)
-			Host.Run(command);
+			output = Host.Run(command);
+		return output;
+	}
+
+	// the power button of channel i, or a child of it
+	public static string B (int i, string child = "")
+	{
+		return "Line Anchor" + i + "/VerticalSliderB/VerticalSliderB_button" + child;
+	}
+
+	public static string Slider (int i)
+	{
+		return "Line Anchor" + i + "/VerticalSliderB/VerticalSliderB_slider";
 	}
 
 	public static T Get<T> (string path) where T : Component
@@ -27,8 +38,23 @@ static class Scene
 		return Host.Find(path).GetComponent<T>();
 	}
 
+	public static AudioSource Audio (string path)
+	{
+		return Host.Find(path).audio;
+	}
+
 	public static ButtonEngine Channel (int i)
 	{
-		return Get<ButtonEngine>(string.Format(B, i));
+		return Get<ButtonEngine>(B(i));
+	}
+
+	public static string Sprite (string path)
+	{
+		return Get<UISprite>(path).spriteName;
+	}
+
+	public static float Alpha (string path)
+	{
+		return Get<UIWidget>(path).alpha;
 	}
 }
