@@ -27,7 +27,7 @@ namespace UnityEngine
 
 	public class AudioClip : Object
 	{
-		public int samples, channels, frequency;
+		public int samples, channels;
 		internal float[] data;
 
 		public static AudioClip Create (string name, int lengthSamples, int channels, int frequency, bool _3D, bool stream)
@@ -36,7 +36,6 @@ namespace UnityEngine
 			clip.name = name;
 			clip.samples = lengthSamples;
 			clip.channels = channels;
-			clip.frequency = frequency;
 			clip.data = new float[lengthSamples * channels];
 			return clip;
 		}

@@ -101,11 +101,6 @@ namespace UnityEngine
 		{
 			return gameObject.GetComponent<T>();
 		}
-
-		public T[] GetComponentsInChildren<T> (bool includeInactive) where T : Component
-		{
-			return gameObject.GetComponentsInChildren<T>(includeInactive);
-		}
 	}
 
 	public class Behaviour : Component
