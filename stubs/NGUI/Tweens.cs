@@ -6,7 +6,7 @@ using UnityEngine;
 public abstract class UITweener : MonoBehaviour
 {
 	public float duration = 1f;
-	public float tweenFactor;
+	float factor;
 	Direction direction = Direction.Forward;
 
 	public void Play ()
@@ -27,9 +27,9 @@ public abstract class UITweener : MonoBehaviour
 
 	void Update ()
 	{
-		tweenFactor = Math.Max(0f, Math.Min(1f, tweenFactor + (int)direction * Time.deltaTime / duration));
-		Sample(tweenFactor);
-		if (tweenFactor == (direction == Direction.Forward ? 1f : 0f))
+		factor = Math.Max(0f, Math.Min(1f, factor + (int)direction * Time.deltaTime / duration));
+		Sample(factor);
+		if (factor == (direction == Direction.Forward ? 1f : 0f))
 			enabled = false;
 	}
 

@@ -123,12 +123,10 @@ namespace UnityEngine
 
 	public class Camera : Behaviour
 	{
-		public float orthographicSize = 1f;
-
-		// orthographic: the screen's height spans 2 * orthographicSize world units, centred on the camera
+		// orthographic, size 1: the screen's height spans 2 world units, centred on the camera
 		public Vector3 ScreenToWorldPoint (Vector3 position)
 		{
-			float unit = orthographicSize * 2f / Screen.height;
+			float unit = 2f / Screen.height;
 			return transform.position + new Vector3((position.x - Screen.width / 2f) * unit, (position.y - Screen.height / 2f) * unit, position.z);
 		}
 	}
