@@ -88,6 +88,7 @@ public class ButtonEngine : MonoBehaviour
                 else
                 {
                     soundBase = GameObject.Find("SOUND_BASE").GetComponent<SoundBase>().Preset2;
+                    audio.clip = soundBase[loopNumber - 1];
                 }
 
                 loopLabelSt = new string[]{
@@ -131,6 +132,7 @@ public class ButtonEngine : MonoBehaviour
                 else
                 {
                     soundBase = GameObject.Find("SOUND_BASE").GetComponent<SoundBase>().Preset1;
+                    audio.clip = soundBase[loopNumber - 1];
                 }
                 loopLabelSt = new string[]{
                     "DNB", "DNB", "DNB",

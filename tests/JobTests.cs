@@ -106,9 +106,12 @@ public class JobTests
 		Assert.True(Audio(B(1)).isPlaying);
 		Assert.Equal("CYM 1", Get<UILabel>(B(2, "/InvisibleLabels/LabelPr")).text);
 		Assert.Equal("HIP_HOP", Get<UILabel>(B(2, "/InvisibleLabels/LabelSt")).text);
-		Run("press SamplePack", "press " + B(2, "/arrow_right"), "press " + B(2, "/arrow_left"));
+		Run("press " + B(2));
+		Assert.Equal("loop2_11", Audio(B(2)).clip.name);
+		Run("press " + B(2), "press SamplePack", "press " + B(2));
 		Assert.Equal("loop1_1", Audio(B(1)).clip.name);
 		Assert.Equal("loop1_11", Audio(B(2)).clip.name);
+		Assert.True(Audio(B(2)).isPlaying);
 		Assert.Equal("DUBS", Get<UILabel>(B(2, "/InvisibleLabels/LabelSt")).text);
 	}
 
