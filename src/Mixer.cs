@@ -104,7 +104,8 @@ public class Mixer : MonoBehaviour
 		
 		AudioSettings.GetDSPBufferSize(out buffer_length, out buffer_count);
 		sampleRate = AudioSettings.outputSampleRate;
-		channels = (int) AudioSettings.speakerMode;
+		//channel count of each speaker mode: Raw, Mono, Stereo, Quad, Surround, 5.1, 7.1, Prologic
+		channels = new int[] {2, 1, 2, 4, 5, 6, 8, 2} [(int) AudioSettings.speakerMode];
 		
 		channel_levels = new float[num_channels];
 		channels_data = new float[num_channels][];
@@ -145,7 +146,7 @@ public class Mixer : MonoBehaviour
             for (var count = 0; count < data.Length; count += channels)
             {
                 vl += data[count] * data[count];
-                vr += data[count + 1] * data[count + 1];
+                vr += data[count + Mathf.Min(1, channels - 1)] * data[count + Mathf.Min(1, channels - 1)];
             }
             vl = 3 * Mathf.Sqrt(vl / (float)data.Length);
             vr = 3 * Mathf.Sqrt(vr / (float)data.Length);

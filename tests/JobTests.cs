@@ -252,6 +252,17 @@ public class JobTests
 		Run("press CableToSeq/Plug", "slide 0 " + Slider(4), "wait 2");
 		Assert.Equal(0f, mixer.vl);
 		Assert.Equal(0f, mixer.vr);
+		// the channel buffers hold the speaker mode's channels: 6 for 5.1
+		try
+		{
+			AudioSettings.speakerMode = AudioSpeakerMode.Mode5point1;
+			Load();
+			Assert.Equal(6 * Mixer.buffer_length, Get<Mixer>("MixerForSeq").channels_data[0].Length);
+		}
+		finally
+		{
+			AudioSettings.speakerMode = AudioSpeakerMode.Stereo;
+		}
 	}
 
 	[Fact]

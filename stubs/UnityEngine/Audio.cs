@@ -6,6 +6,7 @@ namespace UnityEngine
 	public enum AudioSpeakerMode
 	{
 		Stereo = 2,
+		Mode5point1 = 5,
 	}
 
 	public enum FFTWindow

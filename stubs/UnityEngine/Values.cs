@@ -93,5 +93,6 @@ namespace UnityEngine
 		public static float Sqrt (float f) { return (float)Math.Sqrt(f); }
 		public static float Pow (float f, float p) { return (float)Math.Pow(f, p); }
 		public static float Sign (float f) { return f >= 0f ? 1f : -1f; }
+		public static int Min (int a, int b) { return a < b ? a : b; }
 	}
 }
