@@ -4,13 +4,13 @@ using UnityEngine;
 
 
 
-namespace DraviRa {
+namespace ProjectConfig {
 	public enum TypeJson {
 		ProjectInfo,
 		BuildParams,
 	}
 
-	static internal class CyvoDex {
+	static internal class Settings {
 		public static string[] availableLanguages;
 		public static string[] resolutions;
 
