@@ -104,8 +104,6 @@ public class CommonTweenScale : MonoBehaviour
 
     private void MinimizeMixer(GameObject GO)
     {
-        float width = GameObject.Find("BG_texture").GetComponent<UITexture>().width;
-
         GO.GetComponent<TweenPosition>().to = new Vector3(0.0f, -100, 0);
 
         GO.GetComponent<TweenScale>().enabled = true;

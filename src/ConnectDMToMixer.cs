@@ -31,13 +31,11 @@ public class ConnectDMToMixer : MonoBehaviour
 
     private float setPan(float pn)
     {
-        float pan = 2 * (pn - 0.5f);
-        return pan;
+        return 2 * (pn - 0.5f);
     }
 
     private float setPitch(float pch)
     {
-        float pitch = pch + 0.5f;
-        return pitch;
+        return pch + 0.5f;
     }
 }

@@ -148,8 +148,8 @@ public class Mixer : MonoBehaviour
                 vl += data[count] * data[count];
                 vr += data[count + Mathf.Min(1, channels - 1)] * data[count + Mathf.Min(1, channels - 1)];
             }
-            vl = 3 * Mathf.Sqrt(vl / (float)data.Length);
-            vr = 3 * Mathf.Sqrt(vr / (float)data.Length);
+            vl = 3 * Mathf.Sqrt(vl / data.Length);
+            vr = 3 * Mathf.Sqrt(vr / data.Length);
 			
 		}
 	}

@@ -61,8 +61,7 @@ public class PianoPresetBank : MonoBehaviour {
 			}
 		}
 		//change preset number
-		UILabel lab3 =  GameObject.Find("PresetLabel").GetComponent<UILabel>();
-		lab3.text=""+presetNumber;
+		GameObject.Find("PresetLabel").GetComponent<UILabel>().text=""+presetNumber;
 
 	}
 

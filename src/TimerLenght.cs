@@ -15,7 +15,7 @@ public class TimerLenght : MonoBehaviour
 	void Update () 
     {
         if (startTimer)
-            timeToNextNote += 1*Time.deltaTime;
+            timeToNextNote += Time.deltaTime;
         else
             Init();
 	}
