@@ -43,21 +43,21 @@ public class PianoPresetBank : MonoBehaviour {
 	public void ChangePreset (int PN)
 	{
 		if(PN==2){
-			GameObject[] foo = GameObject.FindGameObjectsWithTag("k");
-			for (int i = 0; i < foo.Length; i++) {
-				foo[i].audio.clip=foo[i].GetComponent<PianoPresetBank>().preset1;
+			GameObject[] keys = GameObject.FindGameObjectsWithTag("k");
+			for (int i = 0; i < keys.Length; i++) {
+				keys[i].audio.clip=keys[i].GetComponent<PianoPresetBank>().preset1;
 			}
 		}
 		if(PN==1){
-			GameObject[] foo = GameObject.FindGameObjectsWithTag("k");
-			for (int i = 0; i < foo.Length; i++) {
-				foo[i].audio.clip=foo[i].GetComponent<PianoPresetBank>().preset2;
+			GameObject[] keys = GameObject.FindGameObjectsWithTag("k");
+			for (int i = 0; i < keys.Length; i++) {
+				keys[i].audio.clip=keys[i].GetComponent<PianoPresetBank>().preset2;
 			}
 		}
 		if(PN==3){
-			GameObject[] foo = GameObject.FindGameObjectsWithTag("k");
-			for (int i = 0; i < foo.Length; i++) {
-				foo[i].audio.clip=foo[i].GetComponent<PianoPresetBank>().preset3;
+			GameObject[] keys = GameObject.FindGameObjectsWithTag("k");
+			for (int i = 0; i < keys.Length; i++) {
+				keys[i].audio.clip=keys[i].GetComponent<PianoPresetBank>().preset3;
 			}
 		}
 		//change preset number
